@@ -1,0 +1,30 @@
+using System;
+
+namespace ADSioLib
+{
+    /// <summary>
+    /// Data received
+    /// </summary>
+    public sealed class ReceivedEventArgs : EventArgs
+    {
+        /// <summary>
+        /// DATA received
+        /// </summary>
+        public byte[] Data
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Initialize a new instance of the ReceivedEventArgs class
+        /// </summary>
+        /// <param name="value">DATA received</param>
+        public ReceivedEventArgs(byte[] value)
+        {
+            // Keeps the caller's array itself, not a copy, so later changes to it show through;
+            // null is kept too.
+            this.Data = value;
+        }
+    }
+}
