@@ -1,6 +1,6 @@
 using System;
 
-namespace ADSioLib
+namespace BelleTo.Sio
 {
     /// <summary>
     /// Data received
@@ -11,6 +11,15 @@ namespace ADSioLib
         /// DATA received
         /// </summary>
         public byte[] Data
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Event source: 0 status, 1 data received
+        /// </summary>
+        public int Id
         {
             get;
             set;

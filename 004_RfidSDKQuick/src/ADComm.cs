@@ -140,6 +140,7 @@ namespace RfidSDK.Quick
                 // cleared it. Later connects and sends then return false.
                 default: break;
             }
+            LoadSioEvent();
         }
         /// <summary>
         /// 连接
@@ -148,7 +149,7 @@ namespace RfidSDK.Quick
         /// <param name="port">端口</param>
         public static bool ConnectSio(string hostname, int port)
         {
-            DisConnectSio();
+            SioBase?.DisConnect();
             if (SioBase == null)
             {
                 return false;
