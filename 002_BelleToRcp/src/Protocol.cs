@@ -41,5 +41,20 @@ namespace BelleTo.Rcp
     /// <param name="sender"></param>
     /// <param name="e"></param>
     public delegate void ProtocolEventHandler(object sender, ProtocolEventArgs e);
+    /// <summary>
+    /// 协议处理事件参数
+    /// </summary>
+    public class ProtocolEventArgs : System.EventArgs
+    {
+        /// <summary>
+        /// 收到的协议包
+        /// </summary>
+        public ProtocolPacket Protocol { get; private set; }
+
+        public ProtocolEventArgs(ProtocolPacket protocol)
+        {
+            Protocol = protocol;
+        }
+    }
     #endregion
 }
