@@ -90,7 +90,6 @@ namespace ReaderSDK
             this.grbCustomBaudrate.TabIndex = 3;
             this.grbCustomBaudrate.TabStop = false;
             this.grbCustomBaudrate.Text = "Custom Uart Baudrate";
-            this.grbCustomBaudrate.Visible = false;
             // 
             // panel5
             // 
@@ -617,7 +616,6 @@ namespace ReaderSDK
             this.grbEncryptionMode.TabIndex = 2297;
             this.grbEncryptionMode.TabStop = false;
             this.grbEncryptionMode.Text = "EncryptionMode";
-            this.grbEncryptionMode.Visible = false;
             // 
             // btnGetEncryption
             // 

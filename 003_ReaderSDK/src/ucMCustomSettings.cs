@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ADRcpLib;
+using BelleTo.Rcp;
 using SystemPub = ReaderSDK.ReaderSystemPub;
 using ADUtilsLib;
 
@@ -196,7 +196,7 @@ namespace ReaderSDK
                     if (Data.Length == 12 
                         && (Data.Type &0x7f) == (byte)0)
                     {
-                        txtDeviceId.Text = ADUtilsLib.Utils.ConvertData.ByteArrayToHexString(Data.Payload, 0, Data.Length);
+                        txtDeviceId.Text = TagInfo.ByteArrayToHexString(Data.Payload, 0, Data.Length);
                     }
                     break;
                 case CmdCode.GET_GPIO_STATUS:
