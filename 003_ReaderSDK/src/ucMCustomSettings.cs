@@ -167,8 +167,7 @@ namespace ReaderSDK
             {
 
             }
-            // When Communication is 2 the baud-rate group stays hidden. This method never makes it
-            // visible.
+            // When Communication is 2 the baud-rate group is hidden.
             if (Initializer.IniSettings.Communication == 2)
             {
                 grbCustomBaudrate.Visible = false;
