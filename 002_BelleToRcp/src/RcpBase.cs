@@ -10,9 +10,9 @@ namespace BelleTo.Rcp
         private readonly List<byte> buffer = new List<byte>();
 
         /// <summary>
-        /// 读写器协议地址, 发出的包都用它
+        /// 读写器协议地址, 发出的包都用它; starts at 0xFFFF, the address every reader answers
         /// </summary>
-        public int Address { get; set; }
+        public int Address { get; set; } = 0xFFFF;
 
         /// <summary>
         /// 收到协议包

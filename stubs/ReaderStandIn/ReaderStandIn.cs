@@ -1,7 +1,8 @@
 // Stand-in for the RFID reader (a device, not rebuilt here). It listens on 127.0.0.1 and answers
 // the settings panel's commands from the state it holds: device id, protocol address, baud rate
-// and parity per port, GPIO per port, encryption mode and password. Packets for another address
-// are ignored. Everything received and sent is printed.
+// and parity per port, GPIO per port, encryption mode and password. Packets for an address other
+// than its own or 0xFFFF (the address every reader answers) are ignored; replies carry its own.
+// Everything received and sent is printed.
 using System;
 using System.Net;
 using System.Net.Sockets;
@@ -80,7 +81,8 @@ namespace ReaderStandIn
         /// <summary>The reply to one command, or null when it is for another address.</summary>
         public ProtocolPacket Answer(ProtocolPacket command)
         {
-            if ((command.Address[1] << 8 | command.Address[0]) != Address) { return null; }
+            int address = command.Address[1] << 8 | command.Address[0];
+            if (address != Address && address != 0xFFFF) { return null; }
             byte[] p = command.Payload;
             bool set = command.Type == ProtocolPacket.SetPackType;
             switch ((CmdCode)command.Code)

@@ -18,7 +18,7 @@ namespace ReaderSDK.Tests
 
         public PanelTests()
         {
-            ReaderSystemPub.RcpBase.Address = 0;
+            ReaderSystemPub.RcpBase.Address = new RcpBase().Address;
             form.Show();
             panel = Ui.Find<ucMCustomSettings>(form, "ucMCustomSettings");
             ADComm.InitSio(1);
@@ -36,12 +36,13 @@ namespace ReaderSDK.Tests
         private ComboBox Combo(string name) { return Get<ComboBox>(name); }
 
         [Fact]
-        public void Address_GetDeviceIdAndAddress_ThenSetRetargets()
+        public void Address_ReaderAtAnUnknownAddressAnswers_ThenSetRetargets()
         {
+            reader.Address = 258;
             Click("btnGetDeviceId");
             Ui.WaitFor(() => Get<TextBox>("txtDeviceId").Text == "20261213A1B2C3D400000001");
             Click("btnGetAddress");
-            Ui.WaitFor(() => Get<TextBox>("txtAddr").Text == "0");
+            Ui.WaitFor(() => Get<TextBox>("txtAddr").Text == "258");
 
             Get<TextBox>("txtAddr").Text = "513";
             Click("btnSetAddress");

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using BelleTo.Rcp;
 using RfidSDK.Quick;
 using Xunit;
 
@@ -11,7 +12,7 @@ namespace ReaderSDK.Tests
         public void MainWindow_ConnectsThroughTheDialog_AndAReplyReachesThePanel()
         {
             ReaderStandIn.ReaderStandIn reader = new ReaderStandIn.ReaderStandIn(0);
-            ReaderSystemPub.RcpBase.Address = 0;
+            ReaderSystemPub.RcpBase.Address = new RcpBase().Address;
             FormMain form = new FormMain();
             form.Show();
             Timer timer = new Timer { Interval = 50 };
