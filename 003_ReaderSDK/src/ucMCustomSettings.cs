@@ -306,9 +306,14 @@ namespace ReaderSDK
 
         private void btnSetAddress_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text. Only the low 16 bits are sent,
-            // high byte first, so 65535 goes out as FF FF.
-            int tmpAddr = Convert.ToInt32(txtAddr.Text);
+            // Empty or non-numeric text is selected and nothing is sent. Only the low 16 bits are
+            // sent, high byte first, so 65535 goes out as FF FF.
+            if (!int.TryParse(txtAddr.Text, out int tmpAddr))
+            {
+                txtAddr.Focus();
+                txtAddr.SelectAll();
+                return;
+            }
 
             List<byte> w_bListData = new List<byte>();
 
@@ -395,9 +400,9 @@ namespace ReaderSDK
             int i = 0;
             i = cmbIOType.SelectedIndex;
             // The shifts must mirror the unpacking in ParseRsp. For example, type 1 with input 3
-            // gives 1 | 3<<5 = 0x61.
-            i |= (cmbIOOutStatus.SelectedIndex<<2);
-            i |= (cmbIOInStatus.SelectedIndex<<5);
+            // gives 1 | 3<<5 = 0x61. A list with no selection (-1) counts as 0.
+            i |= (Math.Max(cmbIOOutStatus.SelectedIndex, 0)<<2);
+            i |= (Math.Max(cmbIOInStatus.SelectedIndex, 0)<<5);
             w_bListData.Add( w_bIOIndex); 
             // The payload is: port, mode byte, 0, delay, 0. The delay is cast to a byte.
             // NumericUpDown's default Maximum of 100 keeps it within range.
@@ -471,8 +476,15 @@ namespace ReaderSDK
         private void btnSetEncryption_Click(object sender, EventArgs e)
         {
             byte w_bEncrypt = (byte)cmbEncrypt.SelectedIndex;
-            // Convert.ToUInt16 throws on empty text or values above 65535.
-            int w_nPassWord = Convert.ToUInt16(ftxtPassword.Text);
+            // The disabled mode needs no password. Otherwise an empty password or one above 65535
+            // is selected and nothing is sent.
+            ushort w_nPassWord = 0;
+            if (w_bEncrypt > 0 && !ushort.TryParse(ftxtPassword.Text, out w_nPassWord))
+            {
+                ftxtPassword.Focus();
+                ftxtPassword.SelectAll();
+                return;
+            }
 
             List<byte> w_bListData = new List<byte>();
             w_bListData.Add(w_bEncrypt);

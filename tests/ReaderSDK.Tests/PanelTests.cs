@@ -44,6 +44,8 @@ namespace ReaderSDK.Tests
             Click("btnGetAddress");
             Ui.WaitFor(() => Get<TextBox>("txtAddr").Text == "258");
 
+            Get<TextBox>("txtAddr").Text = "abc";
+            Click("btnSetAddress");
             Get<TextBox>("txtAddr").Text = "513";
             Click("btnSetAddress");
             Ui.WaitFor(() => ReaderSystemPub.RcpBase.Address == 513);
@@ -95,6 +97,9 @@ namespace ReaderSDK.Tests
             Assert.True(Combo("cmbIOOutStatus").Visible);
             Assert.False(Combo("cmbIOInStatus").Visible);
             Combo("cmbIOOutStatus").SelectedIndex = 4;
+            Click("btnIOSet");
+            // The hidden input list has no selection yet, so its bits stay 0.
+            Ui.WaitFor(() => reader.GpioMode[1] == (3 | 4 << 2));
             Combo("cmbIOInStatus").SelectedIndex = 2;
             Get<NumericUpDown>("nudIODelay").Value = 7;
             Click("btnIOSet");
@@ -135,9 +140,15 @@ namespace ReaderSDK.Tests
             Get<FormatTextBox>("ftxtPassword").Text = "7";
             Click("btnSetEncryption");
             Get<FormatTextBox>("ftxtPassword").Text = "";
+            Click("btnSetEncryption");
             Click("btnGetEncryption");
             Ui.WaitFor(() => Get<FormatTextBox>("ftxtPassword").Text == "007");
             Assert.Equal("Encrypt Tag(F8)", Get<Button>("btnEncrypt").Text);
+
+            Combo("cmbEncrypt").SelectedIndex = 0;
+            Get<FormatTextBox>("ftxtPassword").Text = "";
+            Click("btnSetEncryption");
+            Ui.WaitFor(() => reader.EncryptMode == 0);
         }
 
         private class TypedBox : FormatTextBox
