@@ -90,6 +90,9 @@ namespace RfidSDK.Quick
                 switch (index)
                 {
                     case 0:
+                        // The designer's items go first, so a list that fails to bind leaves none.
+                        CmbUsbName.DataSource = null;
+                        CmbUsbName.Items.Clear();
                         Dictionary<string, string> hidDeviceList = SioUsb.GetHidDeviceList();
                         // Binding replaces the designer's items; each item is a KeyValuePair, Key
                         // shown, Value the device path.
@@ -171,9 +174,14 @@ namespace RfidSDK.Quick
                     ADComm.ConnectSio(TxtUsbPath.Text, 0);
                     break;
                 case 1:
-                    // Convert.ToInt32 throws on empty or non-numeric text, and nothing here
-                    // catches it.
-                    ADComm.ConnectSio(CmbNetRemoteIP.Text, Convert.ToInt32(txtNetRemotePort.Text));
+                    // An empty or non-numeric port is selected and the dialog stays open.
+                    if (!int.TryParse(txtNetRemotePort.Text, out int port))
+                    {
+                        txtNetRemotePort.Focus();
+                        txtNetRemotePort.SelectAll();
+                        return;
+                    }
+                    ADComm.ConnectSio(CmbNetRemoteIP.Text, port);
                     break;
                 case 2:
                     ADComm.ConnectSio(CmbSerialPort.Text, Convert.ToInt32(CmbSerialBaudrate.Text));

@@ -45,6 +45,9 @@ namespace ReaderSDK.Tests
             Assert.Equal("49152", Ui.Find<TextBox>(form, "txtNetRemotePort").Text);
 
             Ui.Find<ComboBox>(form, "CmbNetRemoteIP").Text = "127.0.0.1";
+            Ui.Find<TextBox>(form, "txtNetRemotePort").Text = "abc";
+            Ui.Find<Button>(form, "BtnOK").PerformClick();
+            Assert.False(form.IsDisposed);
             Ui.Find<TextBox>(form, "txtNetRemotePort").Text = Port.ToString();
             Ui.Find<Button>(form, "BtnOK").PerformClick();
 
