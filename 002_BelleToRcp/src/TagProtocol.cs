@@ -834,8 +834,10 @@ namespace BelleTo.Rcp
             tagRow = Table.Select(string.Format("EPC = '{0}'", epc.Replace("'", "''")));
 
             // Convert.ToInt32 throws on text that is not an integer. The clamp is applied only to
-            // MaxAntNum; the column index below uses the raw value.
+            // CurAnt and MaxAntNum; the column index below uses the raw value.
             int ia = Math.Min(Convert.ToInt32(ant), 0x10);
+            AllTags += 1;
+            CurAnt = ia;
             MaxAntNum = Math.Max(ia, MaxAntNum);
 
             if (tagRow.Length == 0)

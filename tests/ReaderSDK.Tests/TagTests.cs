@@ -50,6 +50,8 @@ namespace ReaderSDK.Tests
             Assert.Equal("2", row["COUNT"]);
             Assert.Equal("1", row["ANT03"]);
             Assert.Equal("-40", row["RSSI"]);
+            Assert.Equal(2, table.AllTags);
+            Assert.Equal(3, table.CurAnt);
         }
 
         [Fact]
