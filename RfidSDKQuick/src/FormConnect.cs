@@ -93,10 +93,9 @@ namespace RfidSDK.Quick
                         // The designer's items go first, so a list that fails to bind leaves none.
                         CmbUsbName.DataSource = null;
                         CmbUsbName.Items.Clear();
-                        Dictionary<string, string> hidDeviceList = SioUsb.GetHidDeviceList();
                         // Binding replaces the designer's items; each item is a KeyValuePair, Key
                         // shown, Value the device path.
-                        CmbUsbName.DataSource = new BindingSource(hidDeviceList, null);
+                        CmbUsbName.DataSource = new BindingSource(SioUsb.GetHidDeviceList(), null);
                         CmbUsbName.DisplayMember = "Key";
                         CmbUsbName.ValueMember = "Value";
                         break;
@@ -110,8 +109,7 @@ namespace RfidSDK.Quick
                         CmbSerialPort.Items.AddRange(SioCom.GetPortNames());
                         // With no ports found nothing is selected, so OK passes an empty port
                         // name.
-                        bool flag = CmbSerialPort.Items.Count > 0;
-                        if (flag)
+                        if (CmbSerialPort.Items.Count > 0)
                         {
                             CmbSerialPort.SelectedIndex = 0;
                         }
@@ -197,20 +195,17 @@ namespace RfidSDK.Quick
 
         private void CmbUsbName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            bool flag = CmbUsbName.SelectedIndex == -1;
-            if (!flag)
+            if (CmbUsbName.SelectedIndex != -1)
             {
                 // The cast holds only after InitComm has bound the dictionary; the designer's
                 // string items would not cast.
-                KeyValuePair<string, string> keyValuePair = (KeyValuePair<string, string>)CmbUsbName.SelectedItem;
-                TxtUsbPath.Text = keyValuePair.Value.ToString();
+                TxtUsbPath.Text = ((KeyValuePair<string, string>)CmbUsbName.SelectedItem).Value;
             }
         }
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && components != null;
-            if (flag)
+            if (disposing && components != null)
             {
                 components.Dispose();
             }
