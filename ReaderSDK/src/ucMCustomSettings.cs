@@ -183,7 +183,6 @@ namespace ReaderSDK
         public void ParseRsp(ProtocolPacket Data)
         {
             int i = 0;
-            int rLen = Data.Length;
 
 
             switch ((CmdCode)Data.Code)
@@ -193,26 +192,26 @@ namespace ReaderSDK
                     // Type is compared with its top bit masked off. 12 payload bytes give 24 hex
                     // characters, which matches txtDeviceId.MaxLength.
                     if (Data.Length == 12 
-                        && (Data.Type &0x7f) == (byte)0)
+                        && (Data.Type &0x7f) == 0)
                     {
                         txtDeviceId.Text = TagInfo.ByteArrayToHexString(Data.Payload, 0, Data.Length);
                     }
                     break;
                 case CmdCode.GET_GPIO_STATUS:
                 
-                    if ((Data.Type & 0x7f) == (byte)0)
+                    if ((Data.Type & 0x7f) == 0)
                     {
                         // The device numbers ports from 1 and the combo from 0. btnIOGet adds the
                         // 1 back.
                         cmbIOIndex.SelectedIndex = Data.Payload[0] - 1;
-                        int w_nTmp = Data.Payload[1];
+                        int w_nIOMode = Data.Payload[1];
 
                         // The mode byte packs type in bits 0-1, output status in bits 2-4 and
                         // input status in bits 5-7. For example, 0x0B gives type 3 and output 2.
                         // This layout must match btnIOSet.
-                        cmbIOType.SelectedIndex = w_nTmp & 0X3;
-                        cmbIOOutStatus.SelectedIndex = (w_nTmp>>2) & 0X7;
-                        cmbIOInStatus.SelectedIndex = (w_nTmp>>5) & 0X7;
+                        cmbIOType.SelectedIndex = w_nIOMode & 0X3;
+                        cmbIOOutStatus.SelectedIndex = (w_nIOMode>>2) & 0X7;
+                        cmbIOInStatus.SelectedIndex = (w_nIOMode>>5) & 0X7;
 
                         // Payload[2] is skipped. The delay sits at offset 3, the same offset
                         // btnIOSet writes it to.
@@ -230,7 +229,7 @@ namespace ReaderSDK
                     else
                     {
                         txtAddr.Text = (Data.Address[1] * 256 + Data.Address[0]).ToString();
-                        if (Data.Type == (byte)0)
+                        if (Data.Type == 0)
                         {
                             // Later packets from every handler use RcpBase.Address, so this
                             // retargets them to the reported address.
@@ -389,7 +388,7 @@ namespace ReaderSDK
             List<byte> w_bListData = new List<byte>();
             w_bListData.Add(w_bIOIndex);
             SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.OPERATION_GPIO
-                , (byte)0, w_bListData.ToArray()));
+                , 0, w_bListData.ToArray()));
 
         }
 
@@ -397,8 +396,7 @@ namespace ReaderSDK
         {
             byte w_bIOIndex =(byte)(cmbIOIndex.SelectedIndex + 1);
             List<byte> w_bListData = new List<byte>();
-            int i = 0;
-            i = cmbIOType.SelectedIndex;
+            int i = cmbIOType.SelectedIndex;
             // The shifts must mirror the unpacking in ParseRsp. For example, type 1 with input 3
             // gives 1 | 3<<5 = 0x61. A list with no selection (-1) counts as 0.
             i |= (Math.Max(cmbIOOutStatus.SelectedIndex, 0)<<2);
@@ -411,7 +409,7 @@ namespace ReaderSDK
             w_bListData.Add((byte)nudIODelay.Value);
             w_bListData.Add(0);
             SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.INIT_GPIO
-                , (byte)0, w_bListData.ToArray()));
+                , 0, w_bListData.ToArray()));
 
         }
 
@@ -420,24 +418,24 @@ namespace ReaderSDK
             byte w_bIOIndex = (byte)(cmbIOIndex.SelectedIndex + 1);
             // Open sends status 1 and Close sends status 0. Both use INIT_GPIO with a two-byte
             // payload, while Set uses five bytes.
-            byte w_bIOStatus = (byte)(1); 
+            byte w_bIOStatus = 1;
             List<byte> w_bListData = new List<byte>();
             w_bListData.Add(w_bIOIndex);
             w_bListData.Add(w_bIOStatus);
             SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.INIT_GPIO
-                , (byte)0, w_bListData.ToArray()));
+                , 0, w_bListData.ToArray()));
             
         }
 
         private void btnIOClose_Click(object sender, EventArgs e)
         {
             byte w_bIOIndex = (byte)(cmbIOIndex.SelectedIndex + 1);
-            byte w_bIOStatus = (byte)(0);
+            byte w_bIOStatus = 0;
             List<byte> w_bListData = new List<byte>();
             w_bListData.Add(w_bIOIndex);
             w_bListData.Add(w_bIOStatus);
             SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.INIT_GPIO
-                , (byte)0, w_bListData.ToArray()));
+                , 0, w_bListData.ToArray()));
         }
 
         private void cmbIOType_SelectedIndexChanged(object sender, EventArgs e)
@@ -503,8 +501,8 @@ namespace ReaderSDK
             {
                 // The disabled mode still sends two zero bytes, so the payload is always 3 bytes
                 // apart from mode 1.
-                w_bListData.Add((byte)0x00);
-                w_bListData.Add((byte)0x00);
+                w_bListData.Add(0);
+                w_bListData.Add(0);
             }
 
             SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.GET_ENCRYPTION, (byte)ProtocolPacket.SetPackType, w_bListData.ToArray()));
@@ -514,12 +512,12 @@ namespace ReaderSDK
         private void btnEncrypt_Click(object sender, EventArgs e)
         {
             List<byte> w_bListData = new List<byte>();
-            w_bListData.Add((byte)0x00);
-            w_bListData.Add((byte)0x00);
-            w_bListData.Add((byte)0x00);
-            w_bListData.Add((byte)0x00);
+            w_bListData.Add(0);
+            w_bListData.Add(0);
+            w_bListData.Add(0);
+            w_bListData.Add(0);
             // The four-byte zero payload is sent unchanged whatever the panel shows.
-            SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.TAG_ENCRYPT, (byte)0, w_bListData.ToArray()));
+            SystemPub.SendSio(new ProtocolPacket(SystemPub.RcpBase.Address, (byte)CmdCode.TAG_ENCRYPT, 0, w_bListData.ToArray()));
         
         }
         #endregion
